@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityAndroidTTSPlugin;
 public class Writing_Script : MonoBehaviour {
 		
 	private Texture BG; 
@@ -90,7 +91,7 @@ public class Writing_Script : MonoBehaviour {
 
         switch (code)
         {
-        case TTSManager.SUCCESS:
+        case (int) TTSManager.MessageStatus.STATUS_SUCCESS:
             System.Collections.Generic.List<TTSManager.Locale> locales = TTSManager.GetAvailableLanguages();
 
             _localeStrings = new string[locales.Count];
@@ -100,7 +101,7 @@ public class Writing_Script : MonoBehaviour {
             }
             break;
 
-        case TTSManager.ERROR:
+        case (int) TTSManager.MessageStatus.STATUS_ERROR:
             _initializeError = true;
             break;
 

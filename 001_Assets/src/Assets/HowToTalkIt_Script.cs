@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using UnityAndroidTTSPlugin;
 
 public class HowToTalkIt_Script : MonoBehaviour {
 	private Texture BG;

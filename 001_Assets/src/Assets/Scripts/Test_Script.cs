@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
+using UnityAndroidTTSPlugin;
 
 public class Test_Script : MonoBehaviour {
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using UnityAndroidTTSPlugin;
 
 public class Practice_Script : MonoBehaviour
 {
@@ -369,7 +370,7 @@ public class Practice_Script : MonoBehaviour
 						TTSManager.SetSpeechRate(_speechRate);
 						
 						// speak with TTS engine					
-						TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.Music, 1.0f, 0f, this.transform.name, "OnSpeechCompleted", "speech_" + ++_speechId);
+						TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1.0f, 0f, this.transform.name, "OnSpeechCompleted", "speech_" + ++_speechId);
 					}
 		            catch (System.Exception e) { }			
 				}
@@ -403,7 +404,7 @@ public class Practice_Script : MonoBehaviour
 		TTSManager.SetSpeechRate(_speechRate);		
 		
 		// speak with TTS engine					
-		TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.Music, 1.0f, 0f, this.transform.name, "OnSpeechCompleted", "speech_" + ++_speechId);				
+		TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1.0f, 0f, this.transform.name, "OnSpeechCompleted", "speech_" + ++_speechId);				
 	}
 	
 	void GoToAction()

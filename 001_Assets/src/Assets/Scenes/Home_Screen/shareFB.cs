@@ -64,8 +64,7 @@ public class shareFB : MonoBehaviour {
 		
 		like_Button = (Texture)Resources.Load("like");
 
-		CrossPromo.LoadCrossPromo();
-        CrossPromo.currentPromoApp ++;
+        global.randomPromo ++;
 		
 		if(Application.internetReachability != NetworkReachability.NotReachable)
         {
@@ -91,7 +90,7 @@ public class shareFB : MonoBehaviour {
             if (exitPopUp || isHelp || askInternet)
             {
                 exitPopUp = isHelp = askInternet = false;
-                CrossPromo.currentPromoApp ++;
+                global.randomPromo ++;
             }
         }
 			
@@ -184,7 +183,7 @@ public class shareFB : MonoBehaviour {
 
             if(GUI.Button(new Rect (0,global_button_pos_y,UnityEngine.Screen.width/4,UnityEngine.Screen.width/7),"BACK")){
                 askInternet = false;
-                CrossPromo.currentPromoApp ++;
+                global.randomPromo ++;
             }
             GUI.DrawTexture(new Rect (0,global_button_pos_y,UnityEngine.Screen.width/4,UnityEngine.Screen.width/7),back);
 
@@ -228,7 +227,7 @@ public class shareFB : MonoBehaviour {
 
             if (GUI.Button(new Rect (0,global_button_pos_y,UnityEngine.Screen.width/4,UnityEngine.Screen.width/7),"BACK")){
                 isHelp = false;
-                CrossPromo.currentPromoApp ++;
+                global.randomPromo ++;
             }
             GUI.DrawTexture(new Rect (0,global_button_pos_y,UnityEngine.Screen.width/4,UnityEngine.Screen.width/7), back);
             
@@ -257,7 +256,7 @@ public class shareFB : MonoBehaviour {
                 if(Application.internetReachability == NetworkReachability.NotReachable)
                 {
                     askInternet = true;
-                    CrossPromo.currentPromoApp ++;
+                    global.randomPromo ++;
                 }
                 else
                 { 
@@ -275,7 +274,7 @@ public class shareFB : MonoBehaviour {
                 if(Application.internetReachability == NetworkReachability.NotReachable)
                 {
                     askInternet = true;
-                    CrossPromo.currentPromoApp ++;
+                    global.randomPromo ++;
                 }
                 else
                 {
@@ -292,7 +291,7 @@ public class shareFB : MonoBehaviour {
                 if(!isHelp)
                     scrollPosition = Vector2.zero;
                 isHelp = true;
-                CrossPromo.currentPromoApp ++;
+                global.randomPromo ++;
             }
             
             //3
@@ -301,7 +300,7 @@ public class shareFB : MonoBehaviour {
                 if(Application.internetReachability == NetworkReachability.NotReachable)
                 {
                     askInternet = true;
-                    CrossPromo.currentPromoApp ++;
+                    global.randomPromo ++;
                 }
                 else
                 {
@@ -324,7 +323,7 @@ public class shareFB : MonoBehaviour {
                 if(Application.internetReachability == NetworkReachability.NotReachable)
                 {
                     askInternet = true;
-                    CrossPromo.currentPromoApp ++;
+                    global.randomPromo ++;
                 }
                 else
                 {
@@ -340,7 +339,7 @@ public class shareFB : MonoBehaviour {
             {
                 exitPopUp = true;
                 span = System.DateTime.Now.Subtract(_Monetization_Script.lastTime);
-                CrossPromo.currentPromoApp ++;
+                global.randomPromo ++;
                 if (span.TotalMinutes > full_page_exit_minutes_threshold)
                 {
                     GoogleMobileAdsScript.advertise.ShowInterstitial();
@@ -357,7 +356,7 @@ public class shareFB : MonoBehaviour {
 		
 		//CrossPromo
 		if(toBlink%20!=3 && toBlink%20!=5)
-            CrossPromo.ShowCrossPromo();
+            global.crossPromo();
 	}
 
     static public IEnumerator blink()
