@@ -63,5 +63,5 @@ public static class Program
         }
     }
 
-    static void Print() => Console.WriteLine($"== {Engine.scene} ==\n{Engine.Shown}\n");
+    static void Print() => Console.WriteLine($"== {Engine.scene} ==\n{Engine.Shown}".TrimEnd('\n') + "\n");
 }
