@@ -23,8 +23,7 @@ public class GoogleMobileAdsScript {
 	}
 
 	public void HideBanner () {
-		if (banner != null)
-			banner.HideBannerView();
+		banner.HideBannerView();
 	}
 
 	public void RequestInterstitial () {
