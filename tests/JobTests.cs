@@ -54,7 +54,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Monetization_later_shows_the_interstitial_then_opens_the_home_screen()
+    public void Monetization_later_shows_the_interstitial_then_opens_the_lessons_after_a_lesson()
     {
         using var app = new App("click start", "click DAILY", "click BACK");
         Assert.Contains("box: THANKS for using this app.", app.Shown);
@@ -64,7 +64,7 @@ public class JobTests
         app.Do("wait 0.9");
         Assert.Equal("Monetization", app.Scene);
         app.Do("wait 0.1");
-        Assert.Equal("Home_Screen", app.Scene);
+        Assert.Equal("Categories", app.Scene);
     }
 
     [Fact]

@@ -62,7 +62,7 @@ public class MediationTests
     }
 
     [Theory]
-    [InlineData(1, "Home_Screen")]
+    [InlineData(1, "Categories")]
     [InlineData(3, "Monetization")]
     public void Monetization_is_skipped_only_within_two_minutes_of_the_last(int minutesAgo, string scene)
     {

@@ -2,7 +2,7 @@
 public class Base_Script {
 
 	public enum Scenes {
-		Menu = 0,	// Home_Screen
-		Lesson = 1	// Categories
+		Menu = 1,	// Categories, the screen before a lesson
+		Lesson = 0	// Home_Screen, the main menu of practice, test, writing and speak fluently
 	}
 }
