@@ -23,12 +23,12 @@ public static class Program
 
     static (string, Type[]) Scene(string name, Type script) => (name, new[] { script, typeof(AudioSource) });
 
-    // The app's assets are the two parts' folders, found above wherever the player was built.
+    // The app's assets are in the Assets folder, found above wherever the player was built.
     public static void Start()
     {
         var root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "001_Assets"))) root = Path.GetDirectoryName(Path.TrimEndingDirectorySeparator(root));
-        Engine.Start(Scenes, Path.Combine(root, "001_Assets"), Path.Combine(root, "002_Assets"));
+        while (!Directory.Exists(Path.Combine(root, "Assets"))) root = Path.GetDirectoryName(Path.TrimEndingDirectorySeparator(root));
+        Engine.Start(Scenes, Path.Combine(root, "Assets"));
     }
 
     public static void Do(string line)
