@@ -144,13 +144,13 @@ public class HowToTalkIt_Script : MonoBehaviour {
 		if (state == 0) { // First page
 			// Main Text:
 			GUI.skin = this.Normal_Skin;
-			float maxOffsetL = 35*Screen.width/480;
-			string needTranslate = "INFORMATION\n\nFeature 'SPEAK FLUENTLY' is requested by Daren Holt from Indonesia and implemented by Mirel from Vietnam. Thanks for their contribution.\n\nIf you 'd like to request any new feature, touch on button 'CONTACT US' to send your idea to us to request what you want.\n\nFeature 'SPEAK FLUENTLY' will allow you to speak anything you want by typing or pasting your vocabulary or sentences, then let the application speak them for you.\n\nTouch on button 'SPEAK FLUENTLY' below to start.\n\nTouch on button 'VOCABULARY' to listen and speak essential vocabulary provided by us.\n\nTouch on button 'SENTENCES' to listen and speak essential complete sentences provided by us.\n\nTouch on button 'INPUT' to type or paste your own vocabulary or sentences, which you want to speak.\n\nUse horizontal scrollbar to adjust speech rate : \nleft = slow\nright = normal.\n\nTouch on button 'SPEAK' to listen how your vocabulary or sentences should be spoken.\n\nIf you don't listen anything, there may be a feature disabled on your device. Don't worry, touch on button 'CONTACT US' to let us know. We are always happy to help you immediately.\n\nTry to practice speaking as much as you can till the moment you can speak your sentences fluently.\n\nTouch 'LIKE' button to like us on Facebook.\n\nTouch 'STOP' button or use 'Back key' at any time to stop practising and go back to Main Menu.";
+			float scroll_width = 35*Screen.width/480;
+			string information = "INFORMATION\n\nFeature 'SPEAK FLUENTLY' is requested by Daren Holt from Indonesia and implemented by Mirel from Vietnam. Thanks for their contribution.\n\nIf you 'd like to request any new feature, touch on button 'CONTACT US' to send your idea to us to request what you want.\n\nFeature 'SPEAK FLUENTLY' will allow you to speak anything you want by typing or pasting your vocabulary or sentences, then let the application speak them for you.\n\nTouch on button 'SPEAK FLUENTLY' below to start.\n\nTouch on button 'VOCABULARY' to listen and speak essential vocabulary provided by us.\n\nTouch on button 'SENTENCES' to listen and speak essential complete sentences provided by us.\n\nTouch on button 'INPUT' to type or paste your own vocabulary or sentences, which you want to speak.\n\nUse horizontal scrollbar to adjust speech rate : \nleft = slow\nright = normal.\n\nTouch on button 'SPEAK' to listen how your vocabulary or sentences should be spoken.\n\nIf you don't listen anything, there may be a feature disabled on your device. Don't worry, touch on button 'CONTACT US' to let us know. We are always happy to help you immediately.\n\nTry to practice speaking as much as you can till the moment you can speak your sentences fluently.\n\nTouch 'LIKE' button to like us on Facebook.\n\nTouch 'STOP' button or use 'Back key' at any time to stop practising and go back to Main Menu.";
 			GUI.skin.box.normal.textColor = Color.white;
 			GUI.skin.box.fontStyle = FontStyle.Normal;
 			GUI.skin.box.alignment = TextAnchor.MiddleCenter;
-			GUI.skin.verticalScrollbar.fixedWidth = maxOffsetL;
-			GUI.skin.verticalScrollbarThumb.fixedWidth = maxOffsetL;
+			GUI.skin.verticalScrollbar.fixedWidth = scroll_width;
+			GUI.skin.verticalScrollbarThumb.fixedWidth = scroll_width;
 			GUILayout.BeginArea(new Rect (Screen.width / 20, Screen.height / 4, Screen.width - 2 * Screen.width / 20, Screen.height / 2 - Screen.height / 8));
 			scrollPosition = GUILayout.BeginScrollView(scrollPosition, false, false, GUILayout.Width(Screen.width - 2 * Screen.width / 20 - 4), GUILayout.Height(Screen.height / 2 - Screen.height / 8));
 			GUI.skin.box.fontSize = 35;
@@ -160,7 +160,7 @@ public class HowToTalkIt_Script : MonoBehaviour {
 				GUI.skin.box.fontSize = GUI.skin.box.fontSize+10;
 			if (Screen.height > 2300)
 				GUI.skin.box.fontSize = GUI.skin.box.fontSize+10;
-			GUILayout.Box(needTranslate);
+			GUILayout.Box(information);
 			GUILayout.EndScrollView();
 			GUILayout.EndArea();
 			

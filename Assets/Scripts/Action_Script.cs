@@ -250,11 +250,11 @@ public class Action_Script : MonoBehaviour
    }
   }else
   {
-   bool checkInternsikClick = GUI.Toggle(new Rect(Screen.width/2-global.buttonWidth/2, buttonPosY, global.buttonWidth, global.buttonHeight), global.viShow, textShowVI);
+   bool viShowChecked = GUI.Toggle(new Rect(Screen.width/2-global.buttonWidth/2, buttonPosY, global.buttonWidth, global.buttonHeight), global.viShow, textShowVI);
    GUI.skin.toggle.fontSize = (int)(global.textButtonFontSize*global.scale);
-   if (checkInternsikClick != global.viShow)
+   if (viShowChecked != global.viShow)
    {
-    if (checkInternsikClick == true_value)
+    if (viShowChecked == true_value)
     {
 	 if(global.sound) GetComponent<AudioSource>().Play();
 	 textShowVI = "Tắt TV";
@@ -263,7 +263,7 @@ public class Action_Script : MonoBehaviour
      textShowVI = "Bật TV";
 	 if(global.sound) GetComponent<AudioSource>().Play();
     }
-    global.viShow = checkInternsikClick;
+    global.viShow = viShowChecked;
    }
   }
   if (Application.internetReachability == NetworkReachability.NotReachable)

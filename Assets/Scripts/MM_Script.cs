@@ -50,13 +50,13 @@ public class MM_Script : MonoBehaviour {
 		
 		if (Input.touchCount>0)
 		{ 
-			Touch h=Input.GetTouch(0);
-			if(!(h.position.x>=Screen.width*4/5)&&
-			   !(h.position.y<=Screen.height*1/8)&&
-			   !(h.position.y>=Screen.height*6.5f/8)&&
-			   (h.phase==TouchPhase.Moved))
+			Touch touch=Input.GetTouch(0);
+			if(!(touch.position.x>=Screen.width*4/5)&&
+			   !(touch.position.y<=Screen.height*1/8)&&
+			   !(touch.position.y>=Screen.height*6.5f/8)&&
+			   (touch.phase==TouchPhase.Moved))
 			{
-				scrollPosition.y+=h.deltaPosition.y*1.5f;
+				scrollPosition.y+=touch.deltaPosition.y*1.5f;
 			}
 		}
 	}
@@ -159,7 +159,7 @@ public class MM_Script : MonoBehaviour {
 			}else {
 			GUI.skin.button.fontSize=(int)(global.textButtonFontSize*global.scale);
 			
-			float h=global.buttonHeight*0.8f;
+			float margin=global.buttonHeight*0.8f;
 			int distance=Screen.height*4/10;
 			
 			if (GUI.Button(new Rect(Screen.width*1/3,distance,Screen.width*1/3,global.buttonHeight),"Mục lục")) {
@@ -173,7 +173,7 @@ public class MM_Script : MonoBehaviour {
 					if (global.sound) GetComponent<AudioSource>().Play();
 				}
 			}
-			GUI.DrawTexture(new Rect(Screen.width/3-h,distance-h,Screen.width/3+h*2,global.buttonHeight+h*2),start,ScaleMode.ScaleToFit);
+			GUI.DrawTexture(new Rect(Screen.width/3-margin,distance-margin,Screen.width/3+margin*2,global.buttonHeight+margin*2),start,ScaleMode.ScaleToFit);
 			
 			if (GUI.Button(new Rect(Screen.width/3,distance+global.buttonHeight*1.5f,global.buttonWidth,global.buttonHeight),"Cách học")) {
 				isHelp=true;
@@ -181,13 +181,13 @@ public class MM_Script : MonoBehaviour {
 				global.randomPromo++;
 				if (global.sound) GetComponent<AudioSource>().Play();
 			}
-			GUI.DrawTexture(new Rect(Screen.width/3-h,distance+global.buttonHeight*1.5f-h,global.buttonWidth+h*2,global.buttonHeight+h*2),howto,ScaleMode.ScaleToFit);
+			GUI.DrawTexture(new Rect(Screen.width/3-margin,distance+global.buttonHeight*1.5f-margin,global.buttonWidth+margin*2,global.buttonHeight+margin*2),howto,ScaleMode.ScaleToFit);
 			
 			if (GUI.Button(new Rect(Screen.width/3,distance+global.buttonHeight*3,global.buttonWidth,global.buttonHeight),"Đánh giá")) {
 				if (global.sound) GetComponent<AudioSource>().Play();
 				Application.OpenURL("https://play.google.com/store/apps/details?id=com.LordeVo.EnglishForJobInterview");
 			}
-			GUI.DrawTexture(new Rect(Screen.width/3-h,distance+global.buttonHeight*3-h,global.buttonWidth+h*2,global.buttonHeight+h*2),rate,ScaleMode.ScaleToFit);
+			GUI.DrawTexture(new Rect(Screen.width/3-margin,distance+global.buttonHeight*3-margin,global.buttonWidth+margin*2,global.buttonHeight+margin*2),rate,ScaleMode.ScaleToFit);
 			
 			global.crossPromo();
 		}

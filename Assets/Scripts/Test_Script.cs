@@ -34,7 +34,7 @@ public class Test_Script : MonoBehaviour {
 	private int current_correct_phrase;
 	private int current_correct_pos;
 	private int [] current_wrong_phrases = new int[3];
-	private int temp_index;
+	private int wrong_index;
 
 	private bool success;
 
@@ -165,17 +165,17 @@ public class Test_Script : MonoBehaviour {
 
 		if (Input.touchCount > 0) {
 		
-			Touch mt = Input.GetTouch(0);
+			Touch touch = Input.GetTouch(0);
 	
-			if (mt.position.x < Screen.width * 4 / 5)
+			if (touch.position.x < Screen.width * 4 / 5)
 			{
-				if (mt.position.y > Screen.height * 1 / 8)
+				if (touch.position.y > Screen.height * 1 / 8)
 				{
-					if (mt.position.y < (float) Screen.height * 6.5 / 8)
+					if (touch.position.y < (float) Screen.height * 6.5 / 8)
 					{
-						if(mt.phase == TouchPhase.Moved) {
+						if(touch.phase == TouchPhase.Moved) {
 				
-							scrollPosition.y += (float) (mt.deltaPosition.y * 1.5);
+							scrollPosition.y += (float) (touch.deltaPosition.y * 1.5);
 						}
 					}
 				}
@@ -340,7 +340,7 @@ public class Test_Script : MonoBehaviour {
 			GUI.skin = Normal_Skin;
 			///////////
 
-			temp_index = 0;
+			wrong_index = 0;
 			
 			////////BUTTONS
 			origin_font_size = GUI.skin.button.fontSize;
@@ -383,7 +383,7 @@ public class Test_Script : MonoBehaviour {
 					
 				} else {
 				
-					if(GUI.Button(new Rect(Screen.width/96, Screen.height/5 + Screen.height/10 + i * Screen.height/8 + Screen.height/160, Screen.width - Screen.width/48, Screen.height/8 - Screen.height/80) ,phrases[current_wrong_phrases[temp_index++]]))
+					if(GUI.Button(new Rect(Screen.width/96, Screen.height/5 + Screen.height/10 + i * Screen.height/8 + Screen.height/160, Screen.width - Screen.width/48, Screen.height/8 - Screen.height/80) ,phrases[current_wrong_phrases[wrong_index++]]))
 					{
 						if(GetComponent<AudioSource>().isPlaying == false) {
 							
@@ -567,11 +567,11 @@ public class Test_Script : MonoBehaviour {
 			
 		} else {
 			
-			int slit = (phrases.Length - current_correct_phrase - 1)/3;
+			int third = (phrases.Length - current_correct_phrase - 1)/3;
 			
-			current_wrong_phrases[0] = UnityEngine.Random.Range (current_correct_phrase + 1, current_correct_phrase + slit);
-			current_wrong_phrases[1] = UnityEngine.Random.Range (current_correct_phrase + slit + 1, current_correct_phrase + 2*slit);
-			current_wrong_phrases[2] = UnityEngine.Random.Range (current_correct_phrase + 2*slit + 1, phrases.Length - 1);
+			current_wrong_phrases[0] = UnityEngine.Random.Range (current_correct_phrase + 1, current_correct_phrase + third);
+			current_wrong_phrases[1] = UnityEngine.Random.Range (current_correct_phrase + third + 1, current_correct_phrase + 2*third);
+			current_wrong_phrases[2] = UnityEngine.Random.Range (current_correct_phrase + 2*third + 1, phrases.Length - 1);
 		}
 	}
 

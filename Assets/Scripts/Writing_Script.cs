@@ -39,7 +39,6 @@ public class Writing_Script : MonoBehaviour {
 	
 	TouchScreenKeyboard keyboard;
 	bool keyboard_called = false;
-	int randon_int;
 	
 	int writing_state = 0;
 	int state = 0;
@@ -364,7 +363,7 @@ public class Writing_Script : MonoBehaviour {
 			else
 			{
 				
-				GUI.Box (new Rect(Screen.width/20, Screen.height/4, Screen.width - 2*Screen.width/20, Screen.height/4 - Screen.height/40), "CORRECT SENTENCE\n"+ phrases[randon_int]);
+				GUI.Box (new Rect(Screen.width/20, Screen.height/4, Screen.width - 2*Screen.width/20, Screen.height/4 - Screen.height/40), "CORRECT SENTENCE\n"+ phrases[current_correct_phrase]);
 				
 			}			
 			
@@ -568,7 +567,7 @@ public class Writing_Script : MonoBehaviour {
 		try
 		{
             TTSManager.SetSpeechRate(_speechRate);
-            TTSManager.Speak(phrases[randon_int], true, TTSManager.STREAM.MUSIC, 1.0f, 0.0f, name, "OnSpeechCompleted", "speech_" + (++_speechId));
+            TTSManager.Speak(phrases[current_correct_phrase], true, TTSManager.STREAM.MUSIC, 1.0f, 0.0f, name, "OnSpeechCompleted", "speech_" + (++_speechId));
 		}
 		catch(System.Exception exc)
 		{
@@ -615,12 +614,12 @@ public class Writing_Script : MonoBehaviour {
 	void random_phrase()
 	{	
 		
-		randon_int = Random.Range(0, phrases.Length);
+		current_correct_phrase = Random.Range(0, phrases.Length);
 	
-		if(randon_int == phrases.Length)
+		if(current_correct_phrase == phrases.Length)
 		{
 		
-			randon_int = phrases.Length - 1;
+			current_correct_phrase = phrases.Length - 1;
 		
 		}
 		

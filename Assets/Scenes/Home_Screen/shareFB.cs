@@ -158,7 +158,7 @@ public class shareFB : MonoBehaviour {
         else if(askInternet)
         {
             GUI.skin = Normal_Skin;
-            string ad = "Internet connection is required to continue.\n\nThanks for connecting first.";
+            string message = "Internet connection is required to continue.\n\nThanks for connecting first.";
 
             GUI.skin.box.normal.textColor = Color.white;
             GUI.skin.box.fontStyle = FontStyle.Normal;
@@ -171,7 +171,7 @@ public class shareFB : MonoBehaviour {
             if (UnityEngine.Screen.height > 2300)
                 GUI.skin.box.fontSize += 10;
 
-            GUI.Box(new Rect (UnityEngine.Screen.width/20, UnityEngine.Screen.height/3, UnityEngine.Screen.width - 2*UnityEngine.Screen.width/20, UnityEngine.Screen.height/3),ad);    
+            GUI.Box(new Rect (UnityEngine.Screen.width/20, UnityEngine.Screen.height/3, UnityEngine.Screen.width - 2*UnityEngine.Screen.width/20, UnityEngine.Screen.height/3),message);    
 
             GUI.skin.button.fontSize = 40;
 
@@ -193,7 +193,7 @@ public class shareFB : MonoBehaviour {
         {
             GUI.skin = Normal_Skin;
             int scroll_width = 35*UnityEngine.Screen.width/480;
-            string ad = "Thanks for\ndownloading this app.\n\nWe developed it to help you quickly learn English for daily conversations in business.\n\nHOW TO USE\n\nThis app provides 6 LESSONS, which correspond to essential topics of daily business conversations.\nEach lesson contains KEY VOCABULARY and SENTENCES frequently used for common conversations in daily business.\n\nTouch on 'LESSONS' button on main screen to begin.\nTouch on desired lesson to start learning it.\nTouch on 'NEXT' button to go through common situations within a lesson.\n" +
+            string help = "Thanks for\ndownloading this app.\n\nWe developed it to help you quickly learn English for daily conversations in business.\n\nHOW TO USE\n\nThis app provides 6 LESSONS, which correspond to essential topics of daily business conversations.\nEach lesson contains KEY VOCABULARY and SENTENCES frequently used for common conversations in daily business.\n\nTouch on 'LESSONS' button on main screen to begin.\nTouch on desired lesson to start learning it.\nTouch on 'NEXT' button to go through common situations within a lesson.\n" +
                 "Touch on 'PREV.' button to go back to previous situation within a lesson.\nTouch on 'SPEAK' button to listen sentences of current situation on the screen.\nTouch on 'VOCABULARY' button to switch to vocabulary learning mode.\nTouch on 'SENTENCES' button to switch back to sentences learning mode.\n\nPress backkey to go back to previous screen at any time.\n\nPRACTICE part on main menu allows you to practice essential sentences one by one.\n\nTEST part on main menu allows you to test essential sentences you have learned in LESSONS and PRACTICE.\n\nWRITING part on main menu allows you to practice listening and writing essential sentences you have learned in LESSONS.\n\nFeature SPEAK FLUENTLY on main menu allows you to practice speaking any vocabulary or sentences you want.\n\nTO LEARN EFFECTIVELY\n\nYou should spend at least 15 minutes everyday to learn any lessons you want.\n" +
                 "Try to recognize and understand all key words and sentences. They are frequently used and a must for you to understand and speak English fluently in daily business conversations.\n\nYou should also try to use parts PRACTICE and TEST as much as you can. They will help you understand and use COMPLETE SENTENCES for real business conversations in English.\n\nUse feature SPEAK FLUENTLY to practice speaking your own vocabulary and sentences as well.\n\nIf you think this app useful, thanks for encouraging us by giving a 5 stars rating by touching on 'RATE' button below and sharing to friends by touching on 'SHARE' button.\n\nAny feedbacks are more than welcome at:\nfeedback@studio.example\n\nDeveloped by Example Studio.\n\nVersion 1.2.8";
             GUI.skin.box.normal.textColor = Color.white;
@@ -211,7 +211,7 @@ public class shareFB : MonoBehaviour {
                 GUI.skin.box.fontSize += 10;
             if (UnityEngine.Screen.height > 2300)
                 GUI.skin.box.fontSize += 10;
-            GUILayout.Box(ad);
+            GUILayout.Box(help);
             GUILayout.EndScrollView();
             GUILayout.EndArea();
             GUI.skin.button.fontSize = 40;
