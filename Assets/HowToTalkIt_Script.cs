@@ -172,19 +172,19 @@ public class HowToTalkIt_Script : MonoBehaviour {
 				GUI.skin.button.fontSize = GUI.skin.button.fontSize+10;
 			GUI.skin.button.fontSize = GUI.skin.button.fontSize - 15;
 			// Go to speaking page Button:
-			if (GUI.Button(new Rect(Screen.width / 6, (float)(Screen.height * 5.5/8), (int) Screen.width * 2/3, Screen.width / 7), "SPEAK FLUENTLY")) {
+			if (GUI.Button(new Rect(Screen.width / 6, (float)(Screen.height * 5.5/8), Screen.width * 2/3, Screen.width / 7), "SPEAK FLUENTLY")) {
 				// Get data:
 				load_data_voca();
 				load_data_phrase();
 				// Go to speaking page:
 				GoToAction();
 			}
-			GUI.DrawTexture(new Rect(Screen.width / 6, (float)(Screen.height * 5.5/8), (int) Screen.width * 2/3, Screen.width / 7), speak_fluently);
+			GUI.DrawTexture(new Rect(Screen.width / 6, (float)(Screen.height * 5.5/8), Screen.width * 2/3, Screen.width / 7), speak_fluently);
 			// Request Feature Button:
-			if (GUI.Button (new Rect (Screen.width / 6, (float)(Screen.height * 6.5/8), (int) Screen.width * 2/3, Screen.width / 7), "REQUEST FEATURE")) {
+			if (GUI.Button (new Rect (Screen.width / 6, (float)(Screen.height * 6.5/8), Screen.width * 2/3, Screen.width / 7), "REQUEST FEATURE")) {
 				Application.OpenURL ("http://contact.example/contact.html");
 			}
-			GUI.DrawTexture (new Rect (Screen.width / 6, (float)(Screen.height * 6.5/8), (int) Screen.width * 2/3, Screen.width / 7), request_feature);
+			GUI.DrawTexture (new Rect (Screen.width / 6, (float)(Screen.height * 6.5/8), Screen.width * 2/3, Screen.width / 7), request_feature);
 		GUI.skin.button.fontSize = origin_font_size;
 		}
 		// Speaking page:
@@ -279,20 +279,20 @@ public class HowToTalkIt_Script : MonoBehaviour {
 			GUI.DrawTexture(new Rect(Screen.width - Screen.width / 4, global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), speak);
 			// Switch speak button:
 			if (number_speak == 1) {
-				if (GUI.Button(new Rect((float) (Screen.width / 2 - Screen.width / 8), global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), "SPEAK_1")) {
+				if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 8, global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), "SPEAK_1")) {
 					number_speak = 2;
 				}
-				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), speak_1);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 8, global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), speak_1);
 			} else if (number_speak == 2) {
-				if (GUI.Button(new Rect((float) (Screen.width / 2 - Screen.width / 8), global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), "SPEAK_2")) {
+				if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 8, global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), "SPEAK_2")) {
 					number_speak = 3;
 				}
-				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), speak_2);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 8, global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), speak_2);
 			} else if (number_speak == 3) {
-				if (GUI.Button(new Rect((float) (Screen.width / 2 - Screen.width / 8), global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), "SPEAK_3")) {
+				if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 8, global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), "SPEAK_3")) {
 					number_speak = 1;
 				}
-				GUI.DrawTexture(new Rect((float) (Screen.width / 2 - Screen.width / 8), global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), speak_3);
+				GUI.DrawTexture(new Rect(Screen.width / 2 - Screen.width / 8, global_button_pos_y - Screen.width / 7 - Screen.width/40, Screen.width / 4, Screen.width / 7), speak_3);
 			}
 		GUI.skin.button.fontSize = origin_font_size;
 		}
@@ -323,7 +323,7 @@ public class HowToTalkIt_Script : MonoBehaviour {
 		input_sentence = default_sentence;
 		try {
 			if (TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en"))) {
-				bool result = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+				TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
             }
 		} catch (System.Exception) {
 			// Silently failed

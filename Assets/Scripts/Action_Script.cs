@@ -8,7 +8,7 @@ public class Action_Script : MonoBehaviour
  public GUISkin theSkin;
  public Vector2 scrollPosition = Vector2.zero;
  public Vector2 scrollPosition_low = Vector2.zero;
- public float modifiedButtonSizeWidth = (float)0.8;
+ public float modifiedButtonSizeWidth = 0.8f;
  public int buttonPosToMoveInPicels = 10;
  public String textLabel = String.Empty;
  public int buttonPosY;
@@ -133,20 +133,19 @@ public class Action_Script : MonoBehaviour
     if (!(touch.position.y <= Screen.height*1/8))
      if (!(touch.position.y >= Screen.height*6.5f/8))
       if (touch.phase == TouchPhase.Moved)
-       scrollPosition.y += (touch.deltaPosition.y*(float)1.5);
+       scrollPosition.y += (touch.deltaPosition.y*1.5f);
   }
  }
 
  public virtual void OnGUI()
  {
-  bool true_value = true;
   GUI.skin = theSkin;
 
   GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), bg);
   GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height*1.5f/8), subtitle);
 
   GUI.skin.label.fontSize = (int)(global.labelFontSize*global.scale*0.45f);
-  GUI.Label(new Rect(Screen.width/6, Screen.height*1.5f*(float)1.5/80, Screen.width*4/6, Screen.height*1.5f*(float)6.5/80), global.currentSubtitlesArray[currentTip]);
+  GUI.Label(new Rect(Screen.width/6, Screen.height*1.5f*1.5f/80, Screen.width*4/6, Screen.height*1.5f*6.5f/80), global.currentSubtitlesArray[currentTip]);
 
   if (GUI.Button(new Rect(0, Screen.height*1.5f/8+Screen.height/80, Screen.width/2, Screen.width/7), "VOCA") && mode!=0)
   {
@@ -179,7 +178,7 @@ public class Action_Script : MonoBehaviour
    scrollPosition = GUILayout.BeginScrollView(scrollPosition,false,false,GUILayout.Width(Screen.width-2*Screen.width/40-4),GUILayout.Height(Screen.height*5/8-Screen.width/7-Screen.height/80-Screen.height/20));
   }
   GUI.skin.box.fontSize = (int)(global.textBoxDETAILSFontSize*global.scale);
-  GUILayout.Box (temp, new GUILayoutOption[]{});
+  GUILayout.Box (temp);
   GUILayout.EndScrollView();
   GUILayout.EndArea();
 
@@ -189,7 +188,7 @@ public class Action_Script : MonoBehaviour
    GUILayout.BeginArea(new Rect(Screen.width/40, Screen.height*3.90f/8, Screen.width-2*Screen.width/40, Screen.height*2.50f/8));
    scrollPosition_low = GUILayout.BeginScrollView(scrollPosition_low,false,false,GUILayout.Width(Screen.width-2*Screen.width/40-4),GUILayout.Height(Screen.height*2.50f/8));   
    GUI.skin.box.fontSize = (int)(global.textBoxDETAILSFontSize*global.scale);
-   GUILayout.Box (temp, new GUILayoutOption[]{});
+   GUILayout.Box (temp);
    GUILayout.EndScrollView();
    GUILayout.EndArea();
   }
@@ -254,7 +253,7 @@ public class Action_Script : MonoBehaviour
    GUI.skin.toggle.fontSize = (int)(global.textButtonFontSize*global.scale);
    if (viShowChecked != global.viShow)
    {
-    if (viShowChecked == true_value)
+    if (viShowChecked)
     {
 	 if(global.sound) GetComponent<AudioSource>().Play();
 	 textShowVI = "Tắt TV";

@@ -49,7 +49,7 @@ public class Practice_Script : MonoBehaviour
 		{
 			TTSManager.Initialize (this.transform.name, "OnTTSInit");
 		}
-		catch (System.Exception e) 
+		catch (System.Exception) 
 		{			
 		}
 		# endregion
@@ -67,7 +67,7 @@ public class Practice_Script : MonoBehaviour
 		{
 			TTSManager.Shutdown ();
 		}
-		catch (System.Exception e) 
+		catch (System.Exception) 
 		{			
 		}		
 	}
@@ -247,7 +247,7 @@ public class Practice_Script : MonoBehaviour
 				            TTSManager.SetLanguage (new TTSManager.Locale ("English", "en"));		        
 						}
 			        }
-			        catch (System.Exception e) { }		
+			        catch (System.Exception) { }		
 					
 					// set simple sentences state
 					are_long_sentences = false;
@@ -272,7 +272,7 @@ public class Practice_Script : MonoBehaviour
 				            TTSManager.SetLanguage (new TTSManager.Locale ("English", "en"));		        
 						}
 			        }
-			        catch (System.Exception e) { }									
+			        catch (System.Exception) { }									
 					
 					// set advanced sentences
 					are_long_sentences = true;
@@ -316,7 +316,7 @@ public class Practice_Script : MonoBehaviour
 			GUI.skin.box.alignment = TextAnchor.MiddleCenter;
 			
 			// draw phrase display box
-			GUI.Box (new Rect (Screen.width/20, (float)(Screen.height * 3/8), Screen.width - 2 * Screen.width/20, Screen.height/4), phrases[current_correct_phrase]);
+			GUI.Box (new Rect (Screen.width/20, Screen.height * 3/8, Screen.width - 2 * Screen.width/20, Screen.height/4), phrases[current_correct_phrase]);
 
 			// draw speech_rate logo
 			GUI.DrawTexture(new Rect(Screen.width/20, 
@@ -372,7 +372,7 @@ public class Practice_Script : MonoBehaviour
 						// speak with TTS engine					
 						TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1.0f, 0f, this.transform.name, "OnSpeechCompleted", "speech_" + ++_speechId);
 					}
-		            catch (System.Exception e) { }			
+		            catch (System.Exception) { }			
 				}
 			}
 			
@@ -386,7 +386,7 @@ public class Practice_Script : MonoBehaviour
 				{
 					StartCoroutine(TTS_Speak());
 				}
-	            catch (System.Exception e) { }
+	            catch (System.Exception) { }
 			}
 			
 			GUI.DrawTexture(new Rect(Screen.width - Screen.width/4, global_button_pos_y, Screen.width / 4, Screen.width / 7), next);		
@@ -418,7 +418,7 @@ public class Practice_Script : MonoBehaviour
 			// play voice of random phrase obtained			
 			StartCoroutine(TTS_Speak());
 		}
-		catch (System.Exception e) { }		
+		catch (System.Exception) { }		
 	}
 	
 	void random_phrase()
@@ -520,7 +520,6 @@ public class Practice_Script : MonoBehaviour
 		
 		if(temp.Length == total_phrases)
 		{
-			phrases = new string[total_phrases];
 			phrases = temp;
 		}
 	}
@@ -587,7 +586,6 @@ public class Practice_Script : MonoBehaviour
 						
 		if(temp.Length == total_phrases_long)
 		{
-			phrases = new string[total_phrases_long];
 			phrases = temp;
 		}
 	}

@@ -92,7 +92,7 @@ public class Test_Script : MonoBehaviour {
 
 			TTSManager.Initialize(this.gameObject.transform.name, "OnTTSInit");
 
-		} catch (Exception e) {}
+		} catch (Exception) {}
 	}
 
 	private void OnTTSInit(string message) {
@@ -125,7 +125,7 @@ public class Test_Script : MonoBehaviour {
 			
 			TTSManager.Shutdown();
 			
-		} catch (Exception e) {}
+		} catch (Exception) {}
 	}
 
 	void OnSpeechCompleted(string id) {
@@ -171,7 +171,7 @@ public class Test_Script : MonoBehaviour {
 			{
 				if (touch.position.y > Screen.height * 1 / 8)
 				{
-					if (touch.position.y < (float) Screen.height * 6.5 / 8)
+					if (touch.position.y < Screen.height * 6.5 / 8)
 					{
 						if(touch.phase == TouchPhase.Moved) {
 				
@@ -213,12 +213,12 @@ public class Test_Script : MonoBehaviour {
 			GUI.skin.box.normal.textColor = Color.white;
 			GUI.skin.box.fontStyle = FontStyle.Normal;
 			GUI.skin.box.alignment = TextAnchor.MiddleCenter;
-			GUI.skin.verticalScrollbar.fixedWidth = (float) scroll_width;
-			GUI.skin.verticalScrollbarThumb.fixedWidth = (float) scroll_width;
+			GUI.skin.verticalScrollbar.fixedWidth = scroll_width;
+			GUI.skin.verticalScrollbarThumb.fixedWidth = scroll_width;
 
-			GUILayout.BeginArea(new Rect((float)(Screen.width/20), (float)(Screen.height * 1/4), (float) (Screen.width - 2 * Screen.width/20), (float)(Screen.height * 2/4 - Screen.height * 1/8)));
+			GUILayout.BeginArea(new Rect(Screen.width/20, Screen.height * 1/4, Screen.width - 2 * Screen.width/20, Screen.height * 2/4 - Screen.height * 1/8));
 
-			scrollPosition = GUILayout.BeginScrollView (scrollPosition, false, false, GUILayout.Width((float) (Screen.width - 2 * Screen.width/20 - 4)), GUILayout.Height((float) (Screen.height * 2/4 - Screen.height * 1/8)));
+			scrollPosition = GUILayout.BeginScrollView (scrollPosition, false, false, GUILayout.Width(Screen.width - 2 * Screen.width/20 - 4), GUILayout.Height(Screen.height * 2/4 - Screen.height * 1/8));
 
 			GUI.skin.box.fontSize = 35;
 			
@@ -265,10 +265,10 @@ public class Test_Script : MonoBehaviour {
 			
 				try {
 					if (TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en"))) {
-						bool stt = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+						TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
 					}
 					
-				} catch (Exception e) {
+				} catch (Exception) {
 				}
 
 				are_long_sentences = false;
@@ -285,10 +285,10 @@ public class Test_Script : MonoBehaviour {
 				
 				try {
 					if (TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en"))) {
-						bool stt = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+						TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
 					}
 					
-				} catch (Exception e) {
+				} catch (Exception) {
 				}
 
 				are_long_sentences = true;
@@ -429,7 +429,7 @@ public class Test_Script : MonoBehaviour {
 					try {
 						TTSManager.SetSpeechRate(_speechRate);
 						TTSManager.Speak(phrases[current_correct_phrase], false, TTSManager.STREAM.MUSIC, 1, 0, this.transform.name, "OnSpeechCompleted", "speech_" + (++_speechId));
-					} catch (Exception e) {}
+					} catch (Exception) {}
 					//////////////
 				}
 			}
@@ -444,7 +444,7 @@ public class Test_Script : MonoBehaviour {
 
 					try {
 						StartCoroutine(TTS_Speak());	
-					} catch (Exception e) {}
+					} catch (Exception) {}
 				}
 			}
 
@@ -532,7 +532,7 @@ public class Test_Script : MonoBehaviour {
 
 		try {
 			StartCoroutine(TTS_Speak());
-		} catch (Exception e) {}
+		} catch (Exception) {}
 	}
 
 	void random_phrase() {
@@ -661,8 +661,6 @@ public class Test_Script : MonoBehaviour {
 
 		if (test_phrases.Length == total_phrases) {
 
-			phrases = new string[total_phrases];
-			
 			phrases = test_phrases;
 		}
 	}
@@ -728,8 +726,6 @@ public class Test_Script : MonoBehaviour {
 			"Your work has been pretty good, but I really think you can do better." };
 		
 		if (test_phrases.Length == total_phrases_long) {
-			
-			phrases = new string[total_phrases_long];
 			
 			phrases = test_phrases;
 		}

@@ -76,7 +76,7 @@ public class Writing_Script : MonoBehaviour {
 		{
 			TTSManager.Initialize(name, "OnTTSInit");
 		}
-		catch(System.Exception exc)
+		catch(System.Exception)
 		{
 		}
     }
@@ -121,7 +121,7 @@ public class Writing_Script : MonoBehaviour {
 		{
 			TTSManager.Shutdown();
 		}
-		catch(System.Exception exc)
+		catch(System.Exception)
 		{
 		}
     }
@@ -569,7 +569,7 @@ public class Writing_Script : MonoBehaviour {
             TTSManager.SetSpeechRate(_speechRate);
             TTSManager.Speak(phrases[current_correct_phrase], true, TTSManager.STREAM.MUSIC, 1.0f, 0.0f, name, "OnSpeechCompleted", "speech_" + (++_speechId));
 		}
-		catch(System.Exception exc)
+		catch(System.Exception)
 		{
 		}		
 	}
@@ -584,10 +584,10 @@ public class Writing_Script : MonoBehaviour {
                         {
                             if (TTSManager.IsLanguageAvailable(new TTSManager.Locale("English", "en")))
                             {
-                                bool ok = TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
+                                TTSManager.SetLanguage(new TTSManager.Locale("English", "en"));
                             }
                         }
-                        catch (System.Exception exc)
+                        catch (System.Exception)
                         {
                         }	
 		
@@ -628,7 +628,7 @@ public class Writing_Script : MonoBehaviour {
 	
 	void load_data_voca()
 	{
-		string[] A = {
+		string[] voca = {
 			"Appointment",
 			"Appreciate",
 			
@@ -675,12 +675,12 @@ public class Writing_Script : MonoBehaviour {
 			"Follow up","Accurate record", "Digression", "Purpose", "Argument", "Out of time", "Schedule", "Reschedule", "Postpone", "Inconvenience", "Whole day", "Outline", "Introduce", "Colleague", "Agency", "Agenda", "Parking space", "Business trip", "Apology", "Analysis", "Recently", "Poorly", "Process", "Project", "Department", "Target", "Performance", "Perform", "Mistake", "Review", "Overall", "Clarification", "Clarify", "Option", "Basically", "Choice", "Obviously", "Proposal", "Second proposal", "Market research", "Dealing with", "Opinion", "Reject", "Disagree", "Agree", "To be honest", "Decision", "Investigate", "Confirm", "Cover", "Conclusion", "Participation", "Vote", "Abstain", "Against", "Favour", "Fantastic idea", "Comment", "Planning", "Situation", "Strategy", "Main aim", "Topic", "Talk about", "Policy", "Session", "Solution", "Objective", "Bring", "Product", "Background", "Customer", "Campaign", "Slides", "Taking notes", "Graphs", "Statistics", "Explain", "Interrupt", "Credit card", "Competitive", "Overview", "Reason", "Decline", "Serious problems", "Demonstrate", "Convince", "Percent", "Consider", "Opportunity", "Industry", "Market share", "Good news", "Bad news", "Unfortunately", "Report", "Cause", "Effect", "Result", "Despite", "Although", "Complain", "Lose", "Slow", "Ineffective", "Lack", "Improve", "Rethink", "Make sure", "Potential", "Attractive", "Mention", "Between", "Experience", "Decide", "Think about", "Approach", "Next slide", "To sum up", "Conclude", "In brief", "Advantage", "Disadvantage", "Chart", "Flow", "Ups and downs", "Volume", "Figures", "Row", "Column", "Vertical axis", "Horizontal axis", "Represent", "Rise", "Pick", "Dramatic", "Increase", "Decrease", "Stay same", "Special offers", "Estimated", "Average", "Attention", "Draw your attention", "Highlight", "Important fact", "Finally", "Briefly recap", "Recommendation", "Suggestion", "Rephrase", "Discuss", "A bit later", "Specific"
 		};
 	
-		vocas = A;	
+		vocas = voca;	
 	}
 	
 	void load_data_phrase()
 	{
-		string[] A = {
+		string[] phrase = {
 
 			"Is there a strict policy on working hours?",
 			"Are we allowed to wear casual clothes on Friday?",		
@@ -776,7 +776,7 @@ public class Writing_Script : MonoBehaviour {
 			"You're doing great. Keep up the good work."			
 		};
 		
-		phrases = A;	
+		phrases = phrase;	
 	}
 
 }

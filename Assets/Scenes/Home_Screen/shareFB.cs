@@ -122,15 +122,15 @@ public class shareFB : MonoBehaviour {
 		if(UnityEngine.Screen.height > 1700)
 			GUI.skin.button.fontSize += 10;
 		
-		if(GUI.Button(new Rect((float)(UnityEngine.Screen.width/16),(float)(UnityEngine.Screen.height/8),(float)(UnityEngine.Screen.width/4),(float)(UnityEngine.Screen.height/10)),"Quit")){
+		if(GUI.Button(new Rect(UnityEngine.Screen.width/16,UnityEngine.Screen.height/8,UnityEngine.Screen.width/4,UnityEngine.Screen.height/10),"Quit")){
 			Application.Quit();
 		}
-		GUI.DrawTexture(new Rect((float)(UnityEngine.Screen.width/16),(float)(UnityEngine.Screen.height/8),(float)(UnityEngine.Screen.width/4),(float)(UnityEngine.Screen.height/10)),quit);
+		GUI.DrawTexture(new Rect(UnityEngine.Screen.width/16,UnityEngine.Screen.height/8,UnityEngine.Screen.width/4,UnityEngine.Screen.height/10),quit);
 			
-		if(GUI.Button(new Rect((float)(UnityEngine.Screen.width*7/16),(float)(UnityEngine.Screen.height/8),(float)(UnityEngine.Screen.width/4),(float)(UnityEngine.Screen.height/10)),"OK")){
+		if(GUI.Button(new Rect(UnityEngine.Screen.width*7/16,UnityEngine.Screen.height/8,UnityEngine.Screen.width/4,UnityEngine.Screen.height/10),"OK")){
             Application.OpenURL("https://www.facebook.com/examplebizpage");
 		}
-		GUI.DrawTexture(new Rect((float)(UnityEngine.Screen.width*7/16),(float)(UnityEngine.Screen.height/8),(float)(UnityEngine.Screen.width/4),(float)(UnityEngine.Screen.height/10)),ok);
+		GUI.DrawTexture(new Rect(UnityEngine.Screen.width*7/16,UnityEngine.Screen.height/8,UnityEngine.Screen.width/4,UnityEngine.Screen.height/10),ok);
 	}
 	
 	private void OnGUI () {
