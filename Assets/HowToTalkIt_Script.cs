@@ -72,7 +72,7 @@ public class HowToTalkIt_Script : MonoBehaviour {
         int status = int.Parse(message);
 
         switch (status) {
-            case 0:
+            case (int) TTSManager.MessageStatus.STATUS_SUCCESS:
                 List<TTSManager.Locale> locales = TTSManager.GetAvailableLanguages();
 
                 _localeStrings = new string[locales.Count];
@@ -80,7 +80,7 @@ public class HowToTalkIt_Script : MonoBehaviour {
                     _localeStrings[i] = locales[i].Name;
                 }
                 break;
-            case -1:
+            case (int) TTSManager.MessageStatus.STATUS_ERROR:
                 _initializeError = true;
                 break;
         }

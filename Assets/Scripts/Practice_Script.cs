@@ -78,7 +78,7 @@ public class Practice_Script : MonoBehaviour
 	{
 		switch (int.Parse (message)) 
 		{
-			case 0:	//TTSManager.INIT_SUCCESS			
+			case (int) TTSManager.MessageStatus.STATUS_SUCCESS:
 				System.Collections.Generic.List<TTSManager.Locale> list = TTSManager.GetAvailableLanguages ();
 				_localeStrings = new string[list.Count];
 				
@@ -88,7 +88,7 @@ public class Practice_Script : MonoBehaviour
 				}		
 			
 				break;
-			case -1:	//TTSManager.INIT_ERROR
+			case (int) TTSManager.MessageStatus.STATUS_ERROR:
 				
 				_initializeError = true;
 				break;
