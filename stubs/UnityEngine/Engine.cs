@@ -26,7 +26,7 @@ namespace UnityEngine
 
         public static void Log(string line) => Out.WriteLine(line);
 
-        public static void Start((string name, Type[] components)[] scenes, params string[] assetFolders)
+        public static void Start((string name, Type[] components)[] scenes, string assetFolder)
         {
             build = scenes;
             time = 0;
@@ -35,7 +35,7 @@ namespace UnityEngine
             objects.Clear();
             coroutines.Clear();
             TouchScreenKeyboard.open = null;
-            Resources.folders = assetFolders.SelectMany(f => Directory.GetDirectories(f, "Resources", SearchOption.AllDirectories)).ToList();
+            Resources.folders = Directory.GetDirectories(assetFolder, "Resources", SearchOption.AllDirectories).ToList();
             nextLevel = 0;
             Switch();
             Settle();
