@@ -79,12 +79,12 @@ public class Practice_Script : MonoBehaviour
 		switch (int.Parse (message)) 
 		{
 			case (int) TTSManager.MessageStatus.STATUS_SUCCESS:
-				System.Collections.Generic.List<TTSManager.Locale> list = TTSManager.GetAvailableLanguages ();
-				_localeStrings = new string[list.Count];
+				System.Collections.Generic.List<TTSManager.Locale> locales = TTSManager.GetAvailableLanguages ();
+				_localeStrings = new string[locales.Count];
 				
 				for (int i = 0; i < _localeStrings.Length; i++) 
 				{
-					_localeStrings [i] = list [i].Name;
+					_localeStrings [i] = locales [i].Name;
 				}		
 			
 				break;

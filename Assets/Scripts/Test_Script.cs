@@ -99,11 +99,11 @@ public class Test_Script : MonoBehaviour {
 		
 		switch (int.Parse(message)) {
 		case (int) TTSManager.MessageStatus.STATUS_SUCCESS:
-			var getAvailableLanguages = TTSManager.GetAvailableLanguages();
-			_localeStrings = new string[getAvailableLanguages.Count];
+			var locales = TTSManager.GetAvailableLanguages();
+			_localeStrings = new string[locales.Count];
 			
 			for (var i = 0; i < _localeStrings.Length; i++) {
-				_localeStrings[i] = getAvailableLanguages[i].Name;
+				_localeStrings[i] = locales[i].Name;
 			}
 			
 			break;
