@@ -5,13 +5,15 @@ using Xunit;
 public class RuleTests
 {
     [Fact]
-    public void Monetization_ok_shares_then_opens_the_home_screen_after_a_practice()
+    public void Monetization_ok_shares_then_opens_the_home_screen_after_a_practice_where_quit_shows_no_interstitial_so_soon()
     {
         using var app = new App("click practice", "click SIMPLE SENTENCES", "click STOP", "click OK");
         Assert.Contains("Share on Facebook: https://play.google.com/store/apps/details?id=com.examplestudio.EnglishForOfficeStaff", app.Said);
 
         app.Do("wait 1");
         Assert.Equal("Home_Screen", app.Scene);
+        Assert.Contains("window: Learn more English?", app.Do("click quit"));
+        Assert.DoesNotContain("interstitial shown", app.Said);
     }
 
     [Fact]

@@ -368,5 +368,5 @@ public class shareFB : MonoBehaviour {
     }
 
     private System.TimeSpan span;
-    private int full_page_exit_minutes_threshold;
+    private int full_page_exit_minutes_threshold = 2;
 }
