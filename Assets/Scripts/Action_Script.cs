@@ -199,6 +199,7 @@ public class Action_Script : MonoBehaviour
   else previousText = "PREV.";
   if (GUI.Button(new Rect(0, buttonPosY, Screen.width/4, Screen.width/7), previousText))
   {
+   if (GetComponent<AudioSource>().isPlaying) GetComponent<AudioSource>().Stop();
    if (currentTip == 0)
    {
     if(global.sound) GetComponent<AudioSource>().Play();
@@ -211,7 +212,6 @@ public class Action_Script : MonoBehaviour
 	scrollPosition_low = Vector2.zero;
 	mode = 1;
    }
-   if (GetComponent<AudioSource>().isPlaying) GetComponent<AudioSource>().Stop();
   }
   if (currentTip == 0)
    GUI.DrawTexture(new Rect(0, buttonPosY, Screen.width/4, Screen.width/7), back);
@@ -222,10 +222,10 @@ public class Action_Script : MonoBehaviour
    if (GUI.Button(new Rect(Screen.width-Screen.width/4, buttonPosY, Screen.width/4, Screen.width/7), "NEXT"))
    { 
     currentTip++;
+    if (GetComponent<AudioSource>().isPlaying) GetComponent<AudioSource>().Stop();
     if(global.sound) GetComponent<AudioSource>().Play();
     scrollPosition = Vector2.zero;
 	scrollPosition_low = Vector2.zero;
-    if (GetComponent<AudioSource>().isPlaying) GetComponent<AudioSource>().Stop();
     mode = 1;
    }
    GUI.DrawTexture(new Rect(Screen.width-Screen.width/4, buttonPosY, Screen.width/4, Screen.width/7), next);
@@ -240,9 +240,8 @@ public class Action_Script : MonoBehaviour
      if (GUI.Button(new Rect(Screen.width/2-Screen.width/8, buttonPosY, Screen.width/4, Screen.width/7), "SPEAK"))
      {
 	  clip = (AudioClip)Resources.Load (global.currentDetailsSound[currentTip]);
-	  GetComponent<AudioSource>().clip=clip;
       if (!GetComponent<AudioSource>().isPlaying)
-       GetComponent<AudioSource>().Play();
+       GetComponent<AudioSource>().PlayOneShot(clip);
      }
      GUI.DrawTexture(new Rect(Screen.width/2-Screen.width/8, buttonPosY, Screen.width/4, Screen.width/7), speak);
     }

@@ -100,20 +100,25 @@ namespace UnityEngine
     public class AudioSource : Component
     {
         public AudioClip clip;
+        AudioClip playing;
         double end;
 
         public bool isPlaying => Engine.time < end;
 
-        public void Play()
+        public void Play() => PlayOneShot(clip);
+
+        // Plays a clip on this source, leaving the source's own clip as it is.
+        public void PlayOneShot(AudioClip clip)
         {
             if (clip == null) return;
+            playing = clip;
             end = Engine.time + clip.length;
             Engine.Log($"AudioSource: plays {clip.name} ({clip.length:0.0} s)");
         }
 
         public void Stop()
         {
-            if (isPlaying) Engine.Log($"AudioSource: stops {clip.name}");
+            if (isPlaying) Engine.Log($"AudioSource: stops {playing.name}");
             end = Engine.time;
         }
     }
